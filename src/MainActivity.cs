@@ -61,9 +61,9 @@ namespace SaralBijli
 
         public void Enable()
         {
-            _manager.Adapter.Enable();
+            _manager?.Adapter.Enable();
 
-            if (_manager.Adapter.IsEnabled)
+            if (_manager?.Adapter.IsEnabled == true)
             {
                 // discover new devices
                 _manager.Adapter.StartDiscovery();
@@ -101,7 +101,7 @@ namespace SaralBijli
 
         public void Disable()
         {
-            _manager.Adapter.Disable();
+            _manager?.Adapter.Disable();
         }
 
 
