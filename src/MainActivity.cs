@@ -39,12 +39,12 @@ namespace SaralBijli
 
             Button turnOnBtn = FindViewById<Button>(Resource.Id.button1);
             Button turnOffBtn = FindViewById<Button>(Resource.Id.button2);
-            Button discoverBtn = FindViewById<Button>(Resource.Id.buttonConnect);
+            Button connectBtn = FindViewById<Button>(Resource.Id.buttonConnect);
 
             // The turn-on button reruns Enable, which also refreshes the device list.
             turnOnBtn.Click += BtnDiscover_Click;
             turnOffBtn.Click += BtnOffBluetooth_Click;
-            discoverBtn.Click += BtnConnect_Click;
+            connectBtn.Click += BtnConnect_Click;
 
             _manager = (BluetoothManager)Application.Context.GetSystemService("bluetooth");
 
