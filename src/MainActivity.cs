@@ -90,8 +90,7 @@ namespace SaralBijli
 
                         // Rebuilding the adapter replaces whatever the list showed before, so
                         // repeated presses never append duplicates.
-                        ArrayAdapter arrayList = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleListItem1, availableDevices);
-                        list.Adapter = arrayList;
+                        list.Adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleListItem1, availableDevices);
                     }
                     
                 }
@@ -109,8 +108,7 @@ namespace SaralBijli
 
         void BtnConnect_Click(object sender, EventArgs e)
         {
-            Intent intent = new Intent(this, typeof(DeviceDetailsActivity));
-            StartActivity(intent);
+            StartActivity(new Intent(this, typeof(DeviceDetailsActivity)));
         }
 
         void BtnOffBluetooth_Click(object sender, EventArgs e)
